@@ -1,0 +1,11 @@
+namespace ManicTime.Client.Win.Migrator.Commands.Migrate.Source.ActiveTag
+{
+  public class SourceLastStopwatchTag
+  {
+    private string[] _lastTags;
+    private string _lastNotes;
+
+    public string[] LastTags { get => _lastTags; set => _lastTags = value; }
+    public string LastNotes { get => _lastNotes; set => _lastNotes = value; }
+  }
+}
