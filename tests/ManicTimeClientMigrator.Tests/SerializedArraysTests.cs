@@ -29,5 +29,15 @@ namespace ManicTime.Client.Win.Migrator.Tests
       Assert.Throws<InvalidOperationException>(() => SerializedArrays.DeserializeArray(Blob("System.Int32", 1, 99, w => w.Write(0))));
     }
 
+    [Fact]
+    public void Constants_AreServedThroughTheHookedResolver()
+    {
+      AssemblyResolver.HookResourceResolve();
+
+      Assert.Equal(new[] { 10, 20, 30 }, new[] { SerializedArrays.GetInt(0), SerializedArrays.GetInt(1), SerializedArrays.GetInt(2) });
+      Assert.Equal(new[] { 5000000000L, -7L }, new[] { SerializedArrays.GetLong(0), SerializedArrays.GetLong(1) });
+      Assert.Equal(new[] { 1.5f, -0.25f }, new[] { SerializedArrays.GetFloat(0), SerializedArrays.GetFloat(1) });
+      Assert.Equal(new[] { 3.14159, 2.5e10 }, new[] { SerializedArrays.GetDouble(0), SerializedArrays.GetDouble(1) });
+    }
   }
 }
