@@ -100,7 +100,7 @@ internal class AssemblyResolver
 
 	private static Assembly LoadAssembly(Stream input)
 	{
-		BinaryReader binaryReader = new BinaryReader((Stream)azn.bn(input));
+		BinaryReader binaryReader = new BinaryReader((Stream)DeflateDecompressor.Decompress(input));
 		int num = binaryReader.ReadInt32() ^ 195532646;
 		string[] array = new string[num];
 		for (int i = 0; i < num; i++)

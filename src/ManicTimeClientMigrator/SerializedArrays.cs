@@ -32,7 +32,7 @@ internal class SerializedArrays
 	[DebuggerHidden, DebuggerStepThrough]
 	public static Array DeserializeArray(byte[] data)
 	{
-		using (MemoryStream ms = azn.bn(new MemoryStream(data)))
+		using (MemoryStream ms = DeflateDecompressor.Decompress(new MemoryStream(data)))
 		{
 			return ResourceArrayStore.ReadTypedArray(ms);
 		}
@@ -64,7 +64,7 @@ internal class SerializedArrays
 
 		private ResourceArrayStore()
 		{
-			Stream stream = azn.bn(Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName()));
+			Stream stream = DeflateDecompressor.Decompress(Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName()));
 			LoadValues(stream);
 		}
 

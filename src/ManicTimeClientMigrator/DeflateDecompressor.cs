@@ -1,9 +1,9 @@
 using System.IO;
 using System.IO.Compression;
 
-internal static class azn
+internal static class DeflateDecompressor
 {
-	public static MemoryStream bn(Stream input)
+	public static MemoryStream Decompress(Stream input)
 	{
 		MemoryStream output = new MemoryStream();
 		using (DeflateStream deflateStream = new DeflateStream(input, CompressionMode.Decompress))
