@@ -46,11 +46,10 @@ internal class AssemblyResolver
 	public static string DecryptString(int key)
 	{
 		char[] chars = "¢¡\u008E¹".ToCharArray();
-		char[] array = chars;
-		int num = array.Length;
+		int num = chars.Length;
 		while (num-- != 0)
 		{
-			array[num] = (char)(array[num] ^ 0x7A ^ key);
+			chars[num] = (char)(chars[num] ^ 0x7A ^ key);
 		}
 		return new string(chars);
 	}
@@ -86,10 +85,9 @@ internal class AssemblyResolver
 		}
 		if (assemblyNames != null)
 		{
-			string[] array = assemblyNames;
-			foreach (string text in array)
+			foreach (string assemblyName in assemblyNames)
 			{
-				if (string.Equals(name, text, StringComparison.OrdinalIgnoreCase))
+				if (string.Equals(name, assemblyName, StringComparison.OrdinalIgnoreCase))
 				{
 					return resolvedAssembly;
 				}
@@ -100,7 +98,7 @@ internal class AssemblyResolver
 
 	private static Assembly LoadAssembly(Stream input)
 	{
-		BinaryReader binaryReader = new BinaryReader((Stream)DeflateDecompressor.Decompress(input));
+		BinaryReader binaryReader = new BinaryReader(DeflateDecompressor.Decompress(input));
 		int num = binaryReader.ReadInt32() ^ 195532646;
 		string[] array = new string[num];
 		for (int i = 0; i < num; i++)

@@ -64,8 +64,7 @@ internal class SerializedArrays
 
 		private ResourceArrayStore()
 		{
-			Stream stream = DeflateDecompressor.Decompress(Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName()));
-			LoadValues(stream);
+			LoadValues(DeflateDecompressor.Decompress(Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName())));
 		}
 
 		private void LoadValues(Stream input)
@@ -77,19 +76,19 @@ internal class SerializedArrays
 				IntValues = new int[num];
 				while (--num >= 0)
 				{
-					IntValues[num] = (binaryReader.ReadInt32() ^ 1799065063);
+					IntValues[num] = binaryReader.ReadInt32() ^ 1799065063;
 				}
 			}
-			num = (binaryReader.ReadInt32() ^ 1097564008);
+			num = binaryReader.ReadInt32() ^ 1097564008;
 			if (num > 0)
 			{
 				LongValues = new long[num];
 				while (--num >= 0)
 				{
-					LongValues[num] = (binaryReader.ReadInt64() ^ 1179563796);
+					LongValues[num] = binaryReader.ReadInt64() ^ 1179563796;
 				}
 			}
-			num = (binaryReader.ReadInt32() ^ 1854166141);
+			num = binaryReader.ReadInt32() ^ 1854166141;
 			if (num > 0)
 			{
 				FloatValues = new float[num];
@@ -98,7 +97,7 @@ internal class SerializedArrays
 					FloatValues[num] = binaryReader.ReadSingle();
 				}
 			}
-			num = (binaryReader.ReadInt32() ^ 163806997);
+			num = binaryReader.ReadInt32() ^ 163806997;
 			if (num <= 0)
 			{
 				return;
@@ -114,7 +113,7 @@ internal class SerializedArrays
 		{
 			BinaryReader binaryReader = new BinaryReader(input);
 			string typeString = binaryReader.ReadString();
-			int length = (binaryReader.ReadInt32() ^ 510751560);
+			int length = binaryReader.ReadInt32() ^ 510751560;
 			byte typeCode = binaryReader.ReadByte();
 			Type elementType = Type.GetType(typeString, throwOnError: true);
 			if (typeCode == 1)
